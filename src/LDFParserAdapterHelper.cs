@@ -1,0 +1,48 @@
+namespace torneTec.Common.BusData.ParserAdapter.LDF
+{
+    /// <summary>
+    /// Translates native parser return codes into LDFParserErrorCode.
+    /// </summary>
+    internal class LDFParserAdapterHelper
+    {
+        /*
+         * @brief     Converts the base parser error codes in file parser adapter errors codes.
+         * 
+         * @param    baseParserErrorCode    Base parser error code.
+         * @return                          The parser adapter error code.
+         */
+        public static LDFParserErrorCode HandleErrorCode(int baseParserErrorCode)
+        {
+            // Unlisted codes, including 0, map to OK, so an unknown native failure is reported as
+            // success.
+            LDFParserErrorCode parserErrorCode = LDFParserErrorCode.OK; // In case of error this will change internally
+
+            switch (baseParserErrorCode)
+            {
+                // Each adapter error has two native spellings, a negative code and a positive one,
+                // and both must stay listed.
+                case -3:
+                case 42:
+                    parserErrorCode = LDFParserErrorCode.CommonError;
+                    break;
+
+                case -2:
+                case 62:
+                    parserErrorCode = LDFParserErrorCode.MemoryFail;
+                    break;
+
+                case -1:
+                case 82:
+                    parserErrorCode = LDFParserErrorCode.FileNotFound;
+                    break;
+
+                // Only positive code 1 maps to StackOverflow; there is no negative counterpart.
+                case 1:
+                    parserErrorCode = LDFParserErrorCode.StackOverflow;
+                    break;
+            }
+
+            return parserErrorCode;
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using System.Runtime.InteropServices;
+using System.Security;
+
+
+/// <summary>
+/// Positive values and zero are non-failure results or stack depth issues; negative values are
+/// failures such as a missing file or allocation error.
+/// </summary>
+public enum LDFParserErrorCode
+{
+	OK = 0,
+	StackOverflow = 1,
+	FileNotFound = -1,
+	MemoryFail = -2,
+	CommonError = -3
+}
+
+namespace torneTec.Common.BusData.ParserAdapter.LDF
+{
+	/// <summary>
+	/// Cdecl must match the native caller's convention or the stack is left unbalanced on return.
+	/// Every callback below receives a pointer owned by the native side, valid only for the call;
+	/// the parameter is named error throughout regardless of what it carries.
+	/// </summary>
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalChannelNameOccurredHandler(ldf_parser_channel_name_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalDescriptionFileOccurredHandler(ldf_parser_description_file_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalDiagFramesOccurredHandler(ldf_parser_diag_frames_list_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalDiagnosticSignalsOccurredHandler(ldf_parser_diagnostic_signals_t* error);
+
+	/// <summary>
+	/// Reports a parser error record; the other handlers report parsed content of one section each.
+	/// </summary>
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalErrorOccurredHandler(ldf_parser_error_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalEventTriggeredFrameOccurredHandler(ldf_parser_evt_trig_frm_entries_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalFrameOccurredHandler(ldf_parser_frame_entries_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalLanguageVersionOccurredHandler(ldf_parser_lang_version_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalMasterOccurredHandler(ldf_parser_node_master_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalNodeAttributesOccurredHandler(ldf_parser_node_attributes_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalNodeDiagAddressOccurredHandler(ldf_parser_node_diag_addr_entries_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalProtocolVersionOccurredHandler(ldf_parser_prot_version_t* error);
+
+	/// <summary>
+	/// Schedule table entries are classified by EScheduleTableEntryType.
+	/// </summary>
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalScheduleTablesOccurredHandler(ldf_parser_schedule_table_lists_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalSignalEncodingsOccurredHandler(ldf_parser_signal_encoding_lists_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalSignalGroupsOccurredHandler(ldf_parser_signal_group_lists_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalSignalOccurredHandler(ldf_parser_signal_entries_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalSignalRepresentationOccurredHandler(ldf_parser_signal_representation_entries_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalSlavesOccurredHandler(ldf_parser_node_slaves_t* error);
+
+	/// <summary>
+	/// Reports the bus speed declared in the description file.
+	/// </summary>
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalSpeedOccurredHandler(ldf_parser_speed_t* error);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	internal unsafe delegate void InternalSporadicFramesOccurredHandler(ldf_parser_sporadic_frames_entries_t* error);
+}

@@ -1,0 +1,47 @@
+namespace torneTec.Common.BusData.ParserAdapter.LDF
+{
+    using System;
+
+    /// <summary>
+    /// One logical value of a signal encoding: raw value and its text.
+    /// </summary>
+    public class LogicalValueEntry : IDisposable
+    {
+        private int value;
+        private string text;
+
+        public int Value
+        {
+            get
+            {
+                return this.value;
+            }
+            set
+            {
+                this.value = value;
+            }
+        }
+
+        public string Text
+        {
+            get
+            {
+                return this.text;
+            }
+            set
+            {
+                this.text = value;
+            }
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

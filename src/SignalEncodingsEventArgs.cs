@@ -1,0 +1,47 @@
+namespace torneTec.Common.BusData.ParserAdapter.LDF
+{
+    using System;
+
+    /// <summary>
+    /// Name of an encoding type with its decoded entry.
+    /// </summary>
+    public class SignalEncodingsEventArgs : IDisposable
+    {
+        private string name;
+        private SignalEncodingEntry encodingEntry;
+
+        public string Name
+        {
+            get
+            {
+                return this.name;
+            }
+            set
+            {
+                this.name = value;
+            }
+        }
+
+        public SignalEncodingEntry EncodingEntry
+        {
+            get
+            {
+                return this.encodingEntry;
+            }
+            set
+            {
+                this.encodingEntry = value;
+            }
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

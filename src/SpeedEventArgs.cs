@@ -1,0 +1,47 @@
+namespace torneTec.Common.BusData.ParserAdapter.LDF
+{
+    using System;
+
+    /// <summary>
+    /// Bus speed value and its unit text as given in the file.
+    /// </summary>
+    public class SpeedEventArgs : IDisposable
+    {
+        private double speed;
+        private string unit;
+
+        public double Speed
+        {
+            get
+            {
+                return this.speed;
+            }
+            set
+            {
+                this.speed = value;
+            }
+        }
+
+        public string Unit
+        {
+            get
+            {
+                return this.unit;
+            }
+            set
+            {
+                this.unit = value;
+            }
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
