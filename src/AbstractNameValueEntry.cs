@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// A name paired with an integer value, reused for signal references in frames, diagnostic
@@ -10,6 +11,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private int value;
         private string name;
+
+        /// <summary>
+        /// Reads a 0x204 byte record: value, 512 byte name.
+        /// </summary>
+        public AbstractNameValueEntry(IntPtr entry)
+        {
+            this.value = Marshal.ReadInt32(entry);
+            this.name = Marshal.PtrToStringAnsi(entry + 4);
+        }
 
         /// <summary>
         /// For frame and signal group entries this is presumably a number such as a bit offset or

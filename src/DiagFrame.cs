@@ -2,6 +2,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// One diagnostic frame with its identifier, name and the signals it carries.
@@ -11,6 +12,20 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         private int id;
         private string name;
         private ICollection<AbstractNameValueEntry> signals;
+
+        /// <summary>
+        /// Reads a 0x20c byte record: id, 512 byte name, pointer to the signal list (array, count).
+        /// </summary>
+        public DiagFrame(IntPtr frame)
+        {
+            this.id = Marshal.ReadInt32(frame);
+            this.name = Marshal.PtrToStringAnsi(frame + 4);
+            IntPtr list = Marshal.ReadIntPtr(frame, 516);
+            if (list != IntPtr.Zero)
+            {
+                this.signals = LDFParserAdapterHelper.ReadNameValues(Marshal.ReadIntPtr(list), Marshal.ReadInt32(list, 8));
+            }
+        }
 
         public int ID
         {

@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Reports a parser failure: the mapped adapter error code plus a readable message.
@@ -9,6 +10,18 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private LDFParserErrorCode errorCode;
         private string message;
+
+        /// <summary>
+        /// Reads the native error record; a null record leaves the defaults.
+        /// </summary>
+        public unsafe ErrorEventArgs(ldf_parser_error_t* error)
+        {
+            if (error != null)
+            {
+                this.errorCode = LDFParserAdapterHelper.HandleErrorCode(error->code);
+                this.message = Marshal.PtrToStringAnsi(error->message);
+            }
+        }
 
         /// <summary>
         /// Usually produced by LDFParserAdapterHelper.HandleErrorCode from a native code.

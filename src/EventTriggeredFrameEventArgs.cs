@@ -2,6 +2,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// An event-triggered frame: its name, identifier, collision resolving schedule table and the
@@ -16,6 +17,17 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         /// </summary>
         private string collisionResolver;
         private ICollection<string> frames;
+
+        public unsafe EventTriggeredFrameEventArgs(ldf_parser_evt_trig_frm_entries_t* frame)
+        {
+            if (frame != null)
+            {
+                this.name = Marshal.PtrToStringAnsi(frame->name);
+                this.collisionResolver = Marshal.PtrToStringAnsi(frame->collisionResolver);
+                this.id = frame->id;
+                this.frames = LDFParserAdapterHelper.ReadNames(frame->frames, frame->count);
+            }
+        }
 
         public string Name
         {

@@ -2,6 +2,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// An unconditional frame with its identifier, publishing node, size and the signals it
@@ -14,6 +15,18 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         private string sender;
         private int size;
         private ICollection<AbstractNameValueEntry> signals;
+
+        public unsafe FrameEventArgs(ldf_parser_frame_entries_t* frame)
+        {
+            if (frame != null)
+            {
+                this.name = Marshal.PtrToStringAnsi(frame->name);
+                this.id = frame->id;
+                this.sender = Marshal.PtrToStringAnsi(frame->sender);
+                this.size = frame->size;
+                this.signals = LDFParserAdapterHelper.ReadNameValues(frame->signals, frame->count);
+            }
+        }
 
         public string Name
         {

@@ -364,6 +364,41 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         }
 
 
+        /// <summary>
+        /// Parses the LDF file. The native parser calls back once per section or item; each call
+        /// is converted by the matching Callback_ method and raised as the matching On... event
+        /// with this adapter as sender.
+        /// </summary>
+        /// <param name="fileName">Path of the LDF file</param>
+        /// <returns>The native parser's result as adapter error code</returns>
+        public unsafe LDFParserErrorCode ParseFile(string fileName)
+        {
+            int result = Interop.NativeMethods.ParseFile(
+                fileName,
+                error => raise_OnError(this, internalErrorOccurredHandler(&error)),
+                descriptionFile => raise_OnDescriptionFile(this, internalDescriptionFileOccurredHandler(&descriptionFile)),
+                speed => raise_OnSpeed(this, internalSpeedOccurredHandler(&speed)),
+                protocolVersion => raise_OnProtocolVersion(this, internalProtocolVersionOccurredHandler(&protocolVersion)),
+                languageVersion => raise_OnLanguageVersion(this, internalLanguageVersionOccurredHandler(&languageVersion)),
+                master => raise_OnMaster(this, internalMasterOccurredHandler(&master)),
+                slaves => raise_OnSlaves(this, internalSlavesOccurredHandler(&slaves)),
+                nodeDiagAddress => raise_OnNodeDiagAddress(this, internalNodeDiagAddressOccurredHandler(&nodeDiagAddress)),
+                signal => raise_OnSignal(this, internalSignalOccurredHandler(&signal)),
+                frame => raise_OnFrame(this, internalFrameOccurredHandler(&frame)),
+                eventTriggeredFrame => raise_OnEventTriggeredFrame(this, internalEventTriggeredFrameOccurredHandler(&eventTriggeredFrame)),
+                diagFrames => raise_OnDiagFrames(this, internalDiagFramesOccurredHandler(&diagFrames)),
+                scheduleTables => raise_OnScheduleTables(this, internalScheduleTablesOccurredHandler(&scheduleTables)),
+                signalGroups => raise_OnSignalGroups(this, internalSignalGroupsOccurredHandler(&signalGroups)),
+                signalEncodings => raise_OnSignalEncodings(this, internalSignalEncodingsOccurredHandler(&signalEncodings)),
+                signalRepresentation => raise_OnSignalRepresentation(this, internalSignalRepresentationOccurredHandler(&signalRepresentation)),
+                sporadicFrames => raise_OnSporadicFrames(this, internalSporadicFramesOccurredHandler(&sporadicFrames)),
+                nodeAttributes => raise_OnNodeAttributes(this, internalNodeAttributesOccurredHandler(&nodeAttributes)),
+                diagnosticSignals => raise_OnDiagnosticSignals(this, internalDiagnosticSignalsOccurredHandler(&diagnosticSignals)),
+                channelName => raise_OnChannelName(this, internalChannelNameOccurredHandler(&channelName)));
+
+            return LDFParserAdapterHelper.HandleErrorCode(result);
+        }
+
         // <summary>
         // Callback method that is called after the LDF content has been parsed.
         // 
@@ -376,7 +411,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
             // the pointer that the parameter points to and returns null when that pointer is zero.
             // Otherwise it wraps the pointer's value in an event args object. If anything throws,
             // it reports the message through ConversionFailed and does not rethrow.
-            uint ldfParserError;
+            ldf_parser_error_t* ldfParserError;
             ErrorEventArgs nativeLdfParserError = null;
 
             // No exception may leave this method, because the native parser is the caller. A
@@ -384,14 +419,13 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserError = (uint)(*parameter);
+                ldfParserError = *parameter;
                 // A zero pointer means this section has no data, so the method returns null and
                 // creates no ErrorEventArgs. Callers must handle a null result.
-                if (ldfParserError != 0)
+                if (ldfParserError != null)
                 {
-                    // The event args receive the pointer value as a plain uint, not the structure
-                    // it refers to. Reading the native data is left to the ErrorEventArgs
-                    // constructor.
+                    // The event args receive the pointer, not the structure it refers to.
+                    // Reading the native data is left to the ErrorEventArgs constructor.
                     nativeLdfParserError = new ErrorEventArgs(ldfParserError);
                 }
             }
@@ -416,15 +450,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">file name of the LDF file</param>
         unsafe private DescriptionFileEventArgs Callback_DescriptionFile(ldf_parser_description_file_t** parameter)
         {
-            uint ldfParserDescriptionFile;
+            ldf_parser_description_file_t* ldfParserDescriptionFile;
             DescriptionFileEventArgs nativeLdfParserDescriptionFile = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserDescriptionFile = (uint)(*parameter);
+                ldfParserDescriptionFile = *parameter;
                 // A zero pointer means no description file data. The result stays null.
-                if (ldfParserDescriptionFile != 0)
+                if (ldfParserDescriptionFile != null)
                 {
                     nativeLdfParserDescriptionFile = new DescriptionFileEventArgs(ldfParserDescriptionFile);
                 }
@@ -447,15 +481,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">LDF speed definition</param>
         unsafe private SpeedEventArgs Callback_Speed(ldf_parser_speed_t** parameter)
         {
-            uint ldfParserSpeed;
+            ldf_parser_speed_t* ldfParserSpeed;
             SpeedEventArgs nativeLdfParserSpeed = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserSpeed = (uint)(*parameter);
+                ldfParserSpeed = *parameter;
                 // A zero pointer means no speed section. The result stays null.
-                if (ldfParserSpeed != 0)
+                if (ldfParserSpeed != null)
                 {
                     nativeLdfParserSpeed = new SpeedEventArgs(ldfParserSpeed);
                 }
@@ -478,15 +512,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">protocol version definition</param>
         unsafe private ProtocolVersionEventArgs Callback_ProtocolVersion(ldf_parser_prot_version_t** parameter)
         {
-            uint ldfParserProtocolVersion;
+            ldf_parser_prot_version_t* ldfParserProtocolVersion;
             ProtocolVersionEventArgs nativeLdfParserProtocolVersion = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserProtocolVersion = (uint)(*parameter);
+                ldfParserProtocolVersion = *parameter;
                 // A zero pointer means no protocol version. The result stays null.
-                if (ldfParserProtocolVersion != 0)
+                if (ldfParserProtocolVersion != null)
                 {
                     nativeLdfParserProtocolVersion = new ProtocolVersionEventArgs(ldfParserProtocolVersion);
                 }
@@ -509,15 +543,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">language definition</param>
         unsafe private LanguageVersionEventArgs Callback_LanguageVersion(ldf_parser_lang_version_t** parameter)
         {
-            uint ldfParserLanguageVersion;
+            ldf_parser_lang_version_t* ldfParserLanguageVersion;
             LanguageVersionEventArgs nativeLdfParserLanguageVersion = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserLanguageVersion = (uint)(*parameter);
+                ldfParserLanguageVersion = *parameter;
                 // A zero pointer means no language version. The result stays null.
-                if (ldfParserLanguageVersion != 0)
+                if (ldfParserLanguageVersion != null)
                 {
                     nativeLdfParserLanguageVersion = new LanguageVersionEventArgs(ldfParserLanguageVersion);
                 }
@@ -540,15 +574,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">name of LDF master node</param>
         unsafe private MasterEventArgs Callback_Master(ldf_parser_node_master_t** parameter)
         {
-            uint ldfParserMaster;
+            ldf_parser_node_master_t* ldfParserMaster;
             MasterEventArgs nativeLdfParserMaster = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserMaster = (uint)(*parameter);
+                ldfParserMaster = *parameter;
                 // A zero pointer means no master node. The result stays null.
-                if (ldfParserMaster != 0)
+                if (ldfParserMaster != null)
                 {
                     nativeLdfParserMaster = new MasterEventArgs(ldfParserMaster);
                 }
@@ -571,15 +605,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">slaves data defintion</param>
         unsafe private SlavesEventArgs Callback_Slaves(ldf_parser_node_slaves_t** parameter)
         {
-            uint ldfParserSlaves;
+            ldf_parser_node_slaves_t* ldfParserSlaves;
             SlavesEventArgs nativeLdfParserSlaves = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserSlaves = (uint)(*parameter);
+                ldfParserSlaves = *parameter;
                 // A zero pointer means no slaves section. The result stays null.
-                if (ldfParserSlaves != 0)
+                if (ldfParserSlaves != null)
                 {
                     nativeLdfParserSlaves = new SlavesEventArgs(ldfParserSlaves);
                 }
@@ -602,15 +636,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of node diagnostic addresses</param>
         unsafe private NodeDiagAddressEventArgs Callback_NodeDiagAddress(ldf_parser_node_diag_addr_entries_t** parameter)
         {
-            uint ldfParserNodeDiagAddress;
+            ldf_parser_node_diag_addr_entries_t* ldfParserNodeDiagAddress;
             NodeDiagAddressEventArgs nativeLdfParserNodeDiagAddress = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserNodeDiagAddress = (uint)(*parameter);
+                ldfParserNodeDiagAddress = *parameter;
                 // A zero pointer means no node diagnostic address list. The result stays null.
-                if (ldfParserNodeDiagAddress != 0)
+                if (ldfParserNodeDiagAddress != null)
                 {
                     nativeLdfParserNodeDiagAddress = new NodeDiagAddressEventArgs(ldfParserNodeDiagAddress);
                 }
@@ -633,15 +667,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of LDF signals</param>
         unsafe private SignalEventArgs Callback_Signal(ldf_parser_signal_entries_t** parameter)
         {
-            uint ldfParserSignal;
+            ldf_parser_signal_entries_t* ldfParserSignal;
             SignalEventArgs nativeLdfParserSignal = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserSignal = (uint)(*parameter);
+                ldfParserSignal = *parameter;
                 // A zero pointer means no signal list. The result stays null.
-                if (ldfParserSignal != 0)
+                if (ldfParserSignal != null)
                 {
                     nativeLdfParserSignal = new SignalEventArgs(ldfParserSignal);
                 }
@@ -664,15 +698,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of LDF frames</param>
         unsafe private FrameEventArgs Callback_Frame(ldf_parser_frame_entries_t** parameter)
         {
-            uint ldfParserFrame;
+            ldf_parser_frame_entries_t* ldfParserFrame;
             FrameEventArgs nativeLdfParserFrame = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserFrame = (uint)(*parameter);
+                ldfParserFrame = *parameter;
                 // A zero pointer means no frame list. The result stays null.
-                if (ldfParserFrame != 0)
+                if (ldfParserFrame != null)
                 {
                     nativeLdfParserFrame = new FrameEventArgs(ldfParserFrame);
                 }
@@ -695,15 +729,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of event triggered frames</param>
         unsafe private EventTriggeredFrameEventArgs Callback_EventTriggeredFrame(ldf_parser_evt_trig_frm_entries_t** parameter)
         {
-            uint ldfParserEventTriggeredFrame;
+            ldf_parser_evt_trig_frm_entries_t* ldfParserEventTriggeredFrame;
             EventTriggeredFrameEventArgs nativeLdfParserEventTriggeredFrame = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserEventTriggeredFrame = (uint)(*parameter);
+                ldfParserEventTriggeredFrame = *parameter;
                 // A zero pointer means no event triggered frames. The result stays null.
-                if (ldfParserEventTriggeredFrame != 0)
+                if (ldfParserEventTriggeredFrame != null)
                 {
                     nativeLdfParserEventTriggeredFrame = new EventTriggeredFrameEventArgs(ldfParserEventTriggeredFrame);
                 }
@@ -726,15 +760,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of LDF diagnostic frames</param>
         unsafe private DiagFramesEventArgs Callback_DiagFrames(ldf_parser_diag_frames_list_t** parameter)
         {
-            uint ldfParserDiagFrames;
+            ldf_parser_diag_frames_list_t* ldfParserDiagFrames;
             DiagFramesEventArgs nativeLdfParserDiagFrames = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserDiagFrames = (uint)(*parameter);
+                ldfParserDiagFrames = *parameter;
                 // A zero pointer means no diagnostic frames. The result stays null.
-                if (ldfParserDiagFrames != 0)
+                if (ldfParserDiagFrames != null)
                 {
                     nativeLdfParserDiagFrames = new DiagFramesEventArgs(ldfParserDiagFrames);
                 }
@@ -757,15 +791,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of LDF schedule tables</param>
         unsafe private ScheduleTablesEventArgs Callback_ScheduleTables(ldf_parser_schedule_table_lists_t** parameter)
         {
-            uint ldfParserScheduleTables;
+            ldf_parser_schedule_table_lists_t* ldfParserScheduleTables;
             ScheduleTablesEventArgs nativeLdfParserScheduleTables = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserScheduleTables = (uint)(*parameter);
+                ldfParserScheduleTables = *parameter;
                 // A zero pointer means no schedule tables. The result stays null.
-                if (ldfParserScheduleTables != 0)
+                if (ldfParserScheduleTables != null)
                 {
                     nativeLdfParserScheduleTables = new ScheduleTablesEventArgs(ldfParserScheduleTables);
                 }
@@ -788,15 +822,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of LDF signal groups</param>
         unsafe private SignalGroupsEventArgs Callback_SignalGroups(ldf_parser_signal_group_lists_t** parameter)
         {
-            uint ldfParserSignalGroups;
+            ldf_parser_signal_group_lists_t* ldfParserSignalGroups;
             SignalGroupsEventArgs nativeLdfParserSignalGroups = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserSignalGroups = (uint)(*parameter);
+                ldfParserSignalGroups = *parameter;
                 // A zero pointer means no signal groups. The result stays null.
-                if (ldfParserSignalGroups != 0)
+                if (ldfParserSignalGroups != null)
                 {
                     nativeLdfParserSignalGroups = new SignalGroupsEventArgs(ldfParserSignalGroups);
                 }
@@ -819,15 +853,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of LDF signal encoding types</param>
         unsafe private SignalEncodingsEventArgs Callback_SignalEncodings(ldf_parser_signal_encoding_lists_t** parameter)
         {
-            uint ldfParserSignalEncodings;
+            ldf_parser_signal_encoding_lists_t* ldfParserSignalEncodings;
             SignalEncodingsEventArgs nativeLdfParserSignalEncodings = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserSignalEncodings = (uint)(*parameter);
+                ldfParserSignalEncodings = *parameter;
                 // A zero pointer means no signal encodings. The result stays null.
-                if (ldfParserSignalEncodings != 0)
+                if (ldfParserSignalEncodings != null)
                 {
                     nativeLdfParserSignalEncodings = new SignalEncodingsEventArgs(ldfParserSignalEncodings);
                 }
@@ -850,15 +884,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of signal representations</param>
         unsafe private SignalRepresentationEventArgs Callback_SignalRepresentation(ldf_parser_signal_representation_entries_t** parameter)
         {
-            uint ldfParserSignalRepresentation;
+            ldf_parser_signal_representation_entries_t* ldfParserSignalRepresentation;
             SignalRepresentationEventArgs nativeLdfParserSignalRepresentation = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserSignalRepresentation = (uint)(*parameter);
+                ldfParserSignalRepresentation = *parameter;
                 // A zero pointer means no signal representations. The result stays null.
-                if (ldfParserSignalRepresentation != 0)
+                if (ldfParserSignalRepresentation != null)
                 {
                     nativeLdfParserSignalRepresentation = new SignalRepresentationEventArgs(ldfParserSignalRepresentation);
                 }
@@ -881,15 +915,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">list of sporadic frames</param>
         unsafe private SporadicFramesEventArgs Callback_SporadicFrames(ldf_parser_sporadic_frames_entries_t** parameter)
         {
-            uint ldfParserSporadicFrames;
+            ldf_parser_sporadic_frames_entries_t* ldfParserSporadicFrames;
             SporadicFramesEventArgs nativeLdfParserSporadicFrames = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserSporadicFrames = (uint)(*parameter);
+                ldfParserSporadicFrames = *parameter;
                 // A zero pointer means no sporadic frames. The result stays null.
-                if (ldfParserSporadicFrames != 0)
+                if (ldfParserSporadicFrames != null)
                 {
                     nativeLdfParserSporadicFrames = new SporadicFramesEventArgs(ldfParserSporadicFrames);
                 }
@@ -912,15 +946,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">node attributes definition</param>
         unsafe private NodeAttributesEventArgs Callback_NodeAttributes(ldf_parser_node_attributes_t** parameter)
         {
-            uint ldfParserNodeAttributes;
+            ldf_parser_node_attributes_t* ldfParserNodeAttributes;
             NodeAttributesEventArgs nativeLdfParserNodeAttributes = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserNodeAttributes = (uint)(*parameter);
+                ldfParserNodeAttributes = *parameter;
                 // A zero pointer means no node attributes. The result stays null.
-                if (ldfParserNodeAttributes != 0)
+                if (ldfParserNodeAttributes != null)
                 {
                     nativeLdfParserNodeAttributes = new NodeAttributesEventArgs(ldfParserNodeAttributes);
                 }
@@ -943,15 +977,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">diagnostic signals defintion</param>
         unsafe private DiagnosticSignalsEventArgs Callback_DiagnosticSignals(ldf_parser_diagnostic_signals_t** parameter)
         {
-            uint ldfParserDiagnosticSignals;
+            ldf_parser_diagnostic_signals_t* ldfParserDiagnosticSignals;
             DiagnosticSignalsEventArgs nativeLdfParserDiagnosticSignals = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserDiagnosticSignals = (uint)(*parameter);
+                ldfParserDiagnosticSignals = *parameter;
                 // A zero pointer means no diagnostic signals. The result stays null.
-                if (ldfParserDiagnosticSignals != 0)
+                if (ldfParserDiagnosticSignals != null)
                 {
                     nativeLdfParserDiagnosticSignals = new DiagnosticSignalsEventArgs(ldfParserDiagnosticSignals);
                 }
@@ -974,15 +1008,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         // <param name="parameter">channel name definition</param>
         unsafe private ChannelNameEventArgs Callback_ChannelName(ldf_parser_channel_name_t** parameter)
         {
-            uint ldfParserChannelName;
+            ldf_parser_channel_name_t* ldfParserChannelName;
             ChannelNameEventArgs nativeLdfParserChannelName = null;
 
             try
             {
                 // Convert event data from native objects to extern (.NET, C#) objects
-                ldfParserChannelName = (uint)(*parameter);
+                ldfParserChannelName = *parameter;
                 // A zero pointer means no channel name. The result stays null.
-                if (ldfParserChannelName != 0)
+                if (ldfParserChannelName != null)
                 {
                     nativeLdfParserChannelName = new ChannelNameEventArgs(ldfParserChannelName);
                 }

@@ -1,5 +1,9 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.InteropServices;
+
     /// <summary>
     /// Translates native parser return codes into LDFParserErrorCode.
     /// </summary>
@@ -43,6 +47,41 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
             }
 
             return parserErrorCode;
+        }
+
+        /*
+         * @brief    Reads count native names of 0x200 bytes each; null when the array is null.
+         */
+        internal static ICollection<string> ReadNames(IntPtr names, int count)
+        {
+            if (names == IntPtr.Zero)
+            {
+                return null;
+            }
+            List<string> result = new List<string>();
+            for (int i = 0; i < count; i++)
+            {
+                result.Add(Marshal.PtrToStringAnsi(names + (i * 0x200)));
+            }
+            return result;
+        }
+
+        /*
+         * @brief    Reads count native name value records of 0x204 bytes each; null when the array
+         *           is null.
+         */
+        internal static ICollection<AbstractNameValueEntry> ReadNameValues(IntPtr entries, int count)
+        {
+            if (entries == IntPtr.Zero)
+            {
+                return null;
+            }
+            List<AbstractNameValueEntry> result = new List<AbstractNameValueEntry>();
+            for (int i = 0; i < count; i++)
+            {
+                result.Add(new AbstractNameValueEntry(entries + (i * 0x204)));
+            }
+            return result;
         }
     }
 }

@@ -15,7 +15,7 @@ public enum LDFParserErrorCode
 	CommonError = -3
 }
 
-namespace torneTec.Common.BusData.ParserAdapter.LDF
+namespace torneTec.Common.BusData.ParserAdapter.LDF.Interop
 {
 	/// <summary>
 	/// Cdecl must match the native caller's convention or the stack is left unbalanced on return.
@@ -90,4 +90,35 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 
 	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
 	internal unsafe delegate void InternalSporadicFramesOccurredHandler(ldf_parser_sporadic_frames_entries_t* error);
+
+	/// <summary>
+	/// The native LDF parser: parses the file and calls back once per section or item, in file
+	/// order; returns 0 on success or a negative code after calling the error callback.
+	/// </summary>
+	internal static class NativeMethods
+	{
+		[DllImport("ldfparser", EntryPoint = "ldf_parser_parse_file", CallingConvention = CallingConvention.Cdecl)]
+		internal static extern int ParseFile(
+			string fileName,
+			InternalErrorOccurredHandler error,
+			InternalDescriptionFileOccurredHandler descriptionFile,
+			InternalSpeedOccurredHandler speed,
+			InternalProtocolVersionOccurredHandler protocolVersion,
+			InternalLanguageVersionOccurredHandler languageVersion,
+			InternalMasterOccurredHandler master,
+			InternalSlavesOccurredHandler slaves,
+			InternalNodeDiagAddressOccurredHandler nodeDiagAddress,
+			InternalSignalOccurredHandler signal,
+			InternalFrameOccurredHandler frame,
+			InternalEventTriggeredFrameOccurredHandler eventTriggeredFrame,
+			InternalDiagFramesOccurredHandler diagFrames,
+			InternalScheduleTablesOccurredHandler scheduleTables,
+			InternalSignalGroupsOccurredHandler signalGroups,
+			InternalSignalEncodingsOccurredHandler signalEncodings,
+			InternalSignalRepresentationOccurredHandler signalRepresentation,
+			InternalSporadicFramesOccurredHandler sporadicFrames,
+			InternalNodeAttributesOccurredHandler nodeAttributes,
+			InternalDiagnosticSignalsOccurredHandler diagnosticSignals,
+			InternalChannelNameOccurredHandler channelName);
+	}
 }

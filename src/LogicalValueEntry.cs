@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// One logical value of a signal encoding: raw value and its text.
@@ -9,6 +10,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private int value;
         private string text;
+
+        /// <summary>
+        /// Reads a 0x204 byte record: value, 512 byte text.
+        /// </summary>
+        public LogicalValueEntry(IntPtr entry)
+        {
+            this.value = Marshal.ReadInt32(entry);
+            this.text = Marshal.PtrToStringAnsi(entry + 4);
+        }
 
         public int Value
         {

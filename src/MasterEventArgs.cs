@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Master node data: its name, time base and jitter as doubles, with units as given in the
@@ -11,6 +12,16 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         private double timeBase;
         private double jitter;
         private string name;
+
+        public unsafe MasterEventArgs(ldf_parser_node_master_t* master)
+        {
+            if (master != null)
+            {
+                this.name = Marshal.PtrToStringAnsi(master->name);
+                this.timeBase = master->timeBase;
+                this.jitter = master->jitter;
+            }
+        }
 
         public double TimeBase
         {

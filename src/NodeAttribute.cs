@@ -2,6 +2,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Attributes of one slave node: protocol version, NAD values, product identification and its
@@ -40,6 +41,30 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         /// fields keep their defaults of 0.
         /// </summary>
         private bool isProductIDAvailable;
+
+        /// <summary>
+        /// Reads a 0x690 byte record: name, version and response error signal name (512 bytes
+        /// each), configured NAD, initial NAD and its flag, pointer to the configurable frame list
+        /// (array, count), supplier, function and variant ID and their flag.
+        /// </summary>
+        public NodeAttribute(IntPtr attribute)
+        {
+            this.name = Marshal.PtrToStringAnsi(attribute);
+            this.version = Marshal.PtrToStringAnsi(attribute + 512);
+            this.responseErrorSignalName = Marshal.PtrToStringAnsi(attribute + 1024);
+            this.configuredNAD = Marshal.ReadInt32(attribute, 1536);
+            this.initialNAD = Marshal.ReadInt32(attribute, 1540);
+            this.isInitialNADAvailable = Marshal.ReadInt32(attribute, 1544) != 0;
+            IntPtr list = Marshal.ReadIntPtr(attribute, 1548);
+            if (list != IntPtr.Zero)
+            {
+                this.configurableFrames = LDFParserAdapterHelper.ReadNameValues(Marshal.ReadIntPtr(list), Marshal.ReadInt32(list, 8));
+            }
+            this.supplierID = Marshal.ReadInt32(attribute, 1556);
+            this.functionID = Marshal.ReadInt32(attribute, 1560);
+            this.variantID = Marshal.ReadInt32(attribute, 1564);
+            this.isProductIDAvailable = Marshal.ReadInt32(attribute, 1568) != 0;
+        }
 
         public string Name
         {

@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Pairs a node name with its diagnostic address.
@@ -9,6 +10,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private int diagnosticAddress;
         private string nodeName;
+
+        public unsafe NodeDiagAddressEventArgs(ldf_parser_node_diag_addr_entries_t* entry)
+        {
+            if (entry != null)
+            {
+                this.nodeName = Marshal.PtrToStringAnsi(entry->nodeName);
+                this.diagnosticAddress = entry->diagnosticAddress;
+            }
+        }
 
         public int DiagnosticAddress
         {

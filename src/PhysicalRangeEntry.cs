@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// One physical range of a signal encoding: raw min and max, scale, offset and unit text.
@@ -16,6 +17,18 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         private double scale;
         private double offset;
         private string text;
+
+        /// <summary>
+        /// Reads a 0x218 byte record: min, max, scale, offset, 512 byte text.
+        /// </summary>
+        public PhysicalRangeEntry(IntPtr entry)
+        {
+            this.min = Marshal.ReadInt32(entry);
+            this.max = Marshal.ReadInt32(entry, 4);
+            this.scale = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(entry, 8));
+            this.offset = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(entry, 16));
+            this.text = Marshal.PtrToStringAnsi(entry + 24);
+        }
 
         public int Min
         {

@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Carries the protocol version string read from the description file, unparsed.
@@ -8,6 +9,14 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     public class ProtocolVersionEventArgs : IDisposable
     {
         private string version;
+
+        public unsafe ProtocolVersionEventArgs(ldf_parser_prot_version_t* version)
+        {
+            if (version != null)
+            {
+                this.version = Marshal.PtrToStringAnsi(version->version);
+            }
+        }
 
         public string Version
         {

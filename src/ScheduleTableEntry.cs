@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// One command of a schedule table: a frame slot with its time, or a configuration command.
@@ -31,6 +32,46 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         /// Raw bytes of a free-format command, stored as ints.
         /// </summary>
         private int[] freeFormat;
+
+        /// <summary>
+        /// Reads a 1036 byte record: type, time, then the 1024 byte command that the type selects,
+        /// which fills the one field that fits it.
+        /// </summary>
+        public ScheduleTableEntry(IntPtr entry)
+        {
+            this.scheduleTableEntryType = (EScheduleTableEntryType)Marshal.ReadInt32(entry);
+            this.frameTime = BitConverter.Int64BitsToDouble(Marshal.ReadInt64(entry, 4));
+            IntPtr command = entry + 12;
+            switch (this.scheduleTableEntryType)
+            {
+                case EScheduleTableEntryType.Frame:
+                    this.frameName = Marshal.PtrToStringAnsi(command);
+                    break;
+                case EScheduleTableEntryType.AssignID:
+                case EScheduleTableEntryType.UnassignID:
+                    this.assignID = new AssignIDEntry(command);
+                    break;
+                case EScheduleTableEntryType.AssignNAD:
+                    this.assignNAD = new AssignNADEntry(command);
+                    break;
+                case EScheduleTableEntryType.AssignIDRange:
+                    this.assignIDRange = new AssignIDRangeEntry(command);
+                    break;
+                case EScheduleTableEntryType.ConditionalChangeNAD:
+                    this.conditionalChangeNAD = new ConditionalChangeNADEntry(command);
+                    break;
+                case EScheduleTableEntryType.DataDump:
+                    this.dataDump = new DataDumpEntry(command);
+                    break;
+                case EScheduleTableEntryType.SaveConfiguration:
+                    this.saveConfigurationNodeName = Marshal.PtrToStringAnsi(command);
+                    break;
+                case EScheduleTableEntryType.FreeFormat:
+                    this.freeFormat = new int[8];
+                    Marshal.Copy(command, this.freeFormat, 0, 8);
+                    break;
+            }
+        }
 
         public string FrameName
         {

@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Name of an encoding type with its decoded entry.
@@ -9,6 +10,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private string name;
         private SignalEncodingEntry encodingEntry;
+
+        public unsafe SignalEncodingsEventArgs(ldf_parser_signal_encoding_lists_t* encoding)
+        {
+            if (encoding != null)
+            {
+                this.name = Marshal.PtrToStringAnsi(encoding->name);
+                this.encodingEntry = new SignalEncodingEntry(&encoding->entry);
+            }
+        }
 
         public string Name
         {

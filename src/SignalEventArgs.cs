@@ -3,6 +3,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// One signal: its name, size, initial value, publishing node and subscribers.
@@ -23,6 +24,26 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         /// read.
         /// </summary>
         private bool isScalar;
+
+        /// <summary>
+        /// InitialValues and Receivers stay null when their native arrays are null.
+        /// </summary>
+        public unsafe SignalEventArgs(ldf_parser_signal_entries_t* signal)
+        {
+            if (signal != null)
+            {
+                this.name = Marshal.PtrToStringAnsi(signal->name);
+                this.size = signal->size;
+                this.isScalar = signal->isScalar != 0;
+                if (signal->initialValues != IntPtr.Zero)
+                {
+                    this.initialValues = new int[signal->initialValuesCount];
+                    Marshal.Copy(signal->initialValues, this.initialValues, 0, signal->initialValuesCount);
+                }
+                this.sender = Marshal.PtrToStringAnsi(signal->sender);
+                this.receivers = LDFParserAdapterHelper.ReadNames(signal->receivers, signal->receiversCount);
+            }
+        }
 
         public string Name
         {

@@ -2,6 +2,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// A named signal group with its total size and member signals paired with values, presumably
@@ -12,6 +13,16 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         private string name;
         private int size;
         private ICollection<AbstractNameValueEntry> signals;
+
+        public unsafe SignalGroupsEventArgs(ldf_parser_signal_group_lists_t* group)
+        {
+            if (group != null)
+            {
+                this.name = Marshal.PtrToStringAnsi(group->name);
+                this.size = group->size;
+                this.signals = LDFParserAdapterHelper.ReadNameValues(group->signals, group->count);
+            }
+        }
 
         public string Name
         {

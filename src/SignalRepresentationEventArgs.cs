@@ -2,6 +2,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Links one encoding type name to the signals that use it.
@@ -10,6 +11,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private string encodingTypeName;
         private ICollection<string> signalNames;
+
+        public unsafe SignalRepresentationEventArgs(ldf_parser_signal_representation_entries_t* representation)
+        {
+            if (representation != null)
+            {
+                this.encodingTypeName = Marshal.PtrToStringAnsi(representation->encodingTypeName);
+                this.signalNames = LDFParserAdapterHelper.ReadNames(representation->signalNames, representation->count);
+            }
+        }
 
         public string EncodingTypeName
         {

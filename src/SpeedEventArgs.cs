@@ -1,6 +1,7 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Bus speed value and its unit text as given in the file.
@@ -9,6 +10,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private double speed;
         private string unit;
+
+        public unsafe SpeedEventArgs(ldf_parser_speed_t* speed)
+        {
+            if (speed != null)
+            {
+                this.speed = speed->speed;
+                this.unit = Marshal.PtrToStringAnsi(speed->unit);
+            }
+        }
 
         public double Speed
         {

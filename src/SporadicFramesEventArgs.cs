@@ -2,6 +2,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>
     /// A sporadic frame with the names of the frames it may carry.
@@ -10,6 +11,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     {
         private string name;
         private ICollection<string> frames;
+
+        public unsafe SporadicFramesEventArgs(ldf_parser_sporadic_frames_entries_t* frame)
+        {
+            if (frame != null)
+            {
+                this.name = Marshal.PtrToStringAnsi(frame->name);
+                this.frames = LDFParserAdapterHelper.ReadNames(frame->frames, frame->count);
+            }
+        }
 
         public string Name
         {
