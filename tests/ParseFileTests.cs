@@ -85,7 +85,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF.Tests
 
             ErrorEventArgs error = Assert.Single(errors);
             Assert.Equal(LDFParserErrorCode.CommonError, error.ErrorCode);
-            Assert.StartsWith("line 3:", error.Message);
+            Assert.StartsWith("line 5: expected a name", error.Message);
             Assert.Equal(new[] { "file", "2.1" }, raised);
         }
 

@@ -9,6 +9,7 @@
 #include <cstdlib>
 #include <cstring>
 #include <fstream>
+#include <locale>
 #include <new>
 #include <sstream>
 #include <stdexcept>
@@ -69,6 +70,13 @@ struct Token {
     int line;
 };
 
+bool isHex(const std::string &number)
+{
+    size_t digits = number[0] == '-' || number[0] == '+';
+    return number.size() > digits + 2 && number[digits] == '0' && (number[digits + 1] == 'x' || number[digits + 1] == 'X') &&
+           isxdigit((unsigned char)number[digits + 2]);
+}
+
 std::vector<Token> tokenize(const std::string &text)
 {
     std::vector<Token> tokens;
@@ -102,9 +110,16 @@ std::vector<Token> tokenize(const std::string &text)
             while (i < n && (isalnum((unsigned char)text[i]) || text[i] == '_')) i++;
             tokens.push_back({NAME, text.substr(start, i - start), line});
         } else if (isdigit((unsigned char)c) || (sign && (isdigit((unsigned char)text[i + 1]) || text[i + 1] == '.'))) {
-            char *end;
-            strtod(text.c_str() + i, &end);
-            i = end - text.c_str();
+            i += sign;
+            if (isHex(text.substr(i, 3))) {
+                for (i += 2; i < n && isxdigit((unsigned char)text[i]); i++) {}
+            } else {
+                while (i < n && (isdigit((unsigned char)text[i]) || text[i] == '.')) i++;
+                if (i < n && (text[i] == 'e' || text[i] == 'E')) {
+                    i += i + 1 < n && (text[i + 1] == '-' || text[i + 1] == '+') ? 2 : 1;
+                    while (i < n && isdigit((unsigned char)text[i])) i++;
+                }
+            }
             tokens.push_back({NUMBER, text.substr(start, i - start), line});
         } else if (c == '"') {
             size_t end = text.find('"', i + 1);
@@ -245,9 +260,8 @@ private:
     int integer()
     {
         const std::string &text = peek().text;
-        bool hex = text.size() > 2 && text[0] == '0' && (text[1] == 'x' || text[1] == 'X');
         char *end = nullptr;
-        long number = peek().kind == NUMBER ? strtol(text.c_str(), &end, hex ? 16 : 10) : 0;
+        long number = peek().kind == NUMBER ? strtol(text.c_str(), &end, isHex(text) ? 16 : 10) : 0;
         if (end == nullptr || *end != '\0') fail("an integer");
         next();
         return (int)number;
@@ -256,7 +270,13 @@ private:
     double real()
     {
         if (peek().kind != NUMBER) fail("a number");
-        return strtod(next().text.c_str(), nullptr);
+        if (isHex(peek().text)) return integer();
+        // the classic locale reads '.' as decimal point whatever the process locale is
+        std::istringstream number(next().text);
+        number.imbue(std::locale::classic());
+        double value = 0;
+        number >> value;
+        return value;
     }
 
     const std::string &assignedString()
