@@ -79,7 +79,7 @@ typedef struct {
     int functionID;
     int variantID;
     int isProductIDAvailable;
-    char reserved[108];
+    char reserved[108]; /* pads the record to 0x690 bytes */
 } ldf_parser_node_attribute_t;
 typedef struct { ldf_parser_node_attribute_t *attributes; int count; } ldf_parser_node_attributes_t;
 
