@@ -20,11 +20,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         {
             this.id = Marshal.ReadInt32(frame);
             this.name = Marshal.PtrToStringAnsi(frame + 4);
-            IntPtr list = Marshal.ReadIntPtr(frame, 516);
-            if (list != IntPtr.Zero)
-            {
-                this.signals = LDFParserAdapterHelper.ReadNameValues(Marshal.ReadIntPtr(list), Marshal.ReadInt32(list, 8));
-            }
+            this.signals = LDFParserAdapterHelper.ReadNameValueList(Marshal.ReadIntPtr(frame, 516));
         }
 
         public int ID

@@ -67,6 +67,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         }
 
         /*
+         * @brief    Reads a native name value list record (array pointer, count); null when the
+         *           record or its array is null.
+         */
+        internal static ICollection<AbstractNameValueEntry> ReadNameValueList(IntPtr list)
+        {
+            return list == IntPtr.Zero ? null : ReadNameValues(Marshal.ReadIntPtr(list), Marshal.ReadInt32(list, 8));
+        }
+
+        /*
          * @brief    Reads count native name value records of 0x204 bytes each; null when the array
          *           is null.
          */

@@ -55,11 +55,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
             this.configuredNAD = Marshal.ReadInt32(attribute, 1536);
             this.initialNAD = Marshal.ReadInt32(attribute, 1540);
             this.isInitialNADAvailable = Marshal.ReadInt32(attribute, 1544) != 0;
-            IntPtr list = Marshal.ReadIntPtr(attribute, 1548);
-            if (list != IntPtr.Zero)
-            {
-                this.configurableFrames = LDFParserAdapterHelper.ReadNameValues(Marshal.ReadIntPtr(list), Marshal.ReadInt32(list, 8));
-            }
+            this.configurableFrames = LDFParserAdapterHelper.ReadNameValueList(Marshal.ReadIntPtr(attribute, 1548));
             this.supplierID = Marshal.ReadInt32(attribute, 1556);
             this.functionID = Marshal.ReadInt32(attribute, 1560);
             this.variantID = Marshal.ReadInt32(attribute, 1564);
