@@ -55,18 +55,20 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF.Tests
             Assert.Equal(new[] { 1, 2 }, addresses.Select(e => e.DiagnosticAddress));
         }
 
-        [Fact]
-        public void MissingFileReturnsFileNotFoundAndReportsTheFile()
+        [Theory]
+        [InlineData("missing.ldf")]
+        [InlineData("")]
+        public void MissingFileOrFolderReturnsFileNotFoundAndReportsTheFile(string name)
         {
             LDFParserAdapter adapter = new LDFParserAdapter();
             List<ErrorEventArgs> errors = new List<ErrorEventArgs>();
             adapter.OnError += (sender, e) => errors.Add(e);
 
-            Assert.Equal(LDFParserErrorCode.FileNotFound, adapter.ParseFile(Ldf.PathOf("missing.ldf")));
+            Assert.Equal(LDFParserErrorCode.FileNotFound, adapter.ParseFile(Ldf.PathOf(name)));
 
             ErrorEventArgs error = Assert.Single(errors);
             Assert.Equal(LDFParserErrorCode.FileNotFound, error.ErrorCode);
-            Assert.Contains("missing.ldf", error.Message);
+            Assert.Contains(Ldf.PathOf(name), error.Message);
         }
 
         [Fact]

@@ -8,6 +8,7 @@
 #include <cctype>
 #include <cstdlib>
 #include <cstring>
+#include <filesystem>
 #include <fstream>
 #include <locale>
 #include <new>
@@ -204,6 +205,8 @@ public:
                 signalEncodingTypes();
             } else if (accept("Signal_representation")) {
                 nameLists(cb.signalRepresentation);
+            } else if (accept("Node_composition") || accept("Dynamic_frames")) {
+                skip();
             } else {
                 fail("a section");
             }
@@ -316,6 +319,16 @@ private:
             list.push_back(entry);
         }
         return list;
+    }
+
+    // { ... } of a section that the adapter has no event for
+    void skip()
+    {
+        expect("{");
+        for (int depth = 1; depth > 0; next()) {
+            if (peek().kind == END) fail("'}'");
+            depth += is("{") - is("}");
+        }
     }
 
     void nodes()
@@ -720,7 +733,8 @@ extern "C" int ldf_parser_parse_file(
     std::string message;
     try {
         std::ifstream file(fileName ? fileName : "", std::ios::binary);
-        if (!file) {
+        std::error_code unused;
+        if (!file || std::filesystem::is_directory(fileName, unused)) {
             code = -1;
             message = std::string("cannot open file '") + (fileName ? fileName : "") + "'";
         } else {
