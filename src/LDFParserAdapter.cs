@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using torneTec.Common.BusData.ParserAdapter.LDF;
 
@@ -373,29 +374,48 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         /// <returns>The native parser's result as adapter error code</returns>
         public unsafe LDFParserErrorCode ParseFile(string fileName)
         {
+            // An exception thrown by a handler cannot pass through the native parser, so the first
+            // one is kept, no further events are raised, and it is rethrown once the parser returns.
+            ExceptionDispatchInfo handlerFailure = null;
+            void Raise<T>(Action<object, T> raise, T eventargs)
+            {
+                try
+                {
+                    if (handlerFailure == null)
+                    {
+                        raise(this, eventargs);
+                    }
+                }
+                catch (Exception exception)
+                {
+                    handlerFailure = ExceptionDispatchInfo.Capture(exception);
+                }
+            }
+
             int result = Interop.NativeMethods.ParseFile(
                 fileName,
-                error => raise_OnError(this, internalErrorOccurredHandler(&error)),
-                descriptionFile => raise_OnDescriptionFile(this, internalDescriptionFileOccurredHandler(&descriptionFile)),
-                speed => raise_OnSpeed(this, internalSpeedOccurredHandler(&speed)),
-                protocolVersion => raise_OnProtocolVersion(this, internalProtocolVersionOccurredHandler(&protocolVersion)),
-                languageVersion => raise_OnLanguageVersion(this, internalLanguageVersionOccurredHandler(&languageVersion)),
-                master => raise_OnMaster(this, internalMasterOccurredHandler(&master)),
-                slaves => raise_OnSlaves(this, internalSlavesOccurredHandler(&slaves)),
-                nodeDiagAddress => raise_OnNodeDiagAddress(this, internalNodeDiagAddressOccurredHandler(&nodeDiagAddress)),
-                signal => raise_OnSignal(this, internalSignalOccurredHandler(&signal)),
-                frame => raise_OnFrame(this, internalFrameOccurredHandler(&frame)),
-                eventTriggeredFrame => raise_OnEventTriggeredFrame(this, internalEventTriggeredFrameOccurredHandler(&eventTriggeredFrame)),
-                diagFrames => raise_OnDiagFrames(this, internalDiagFramesOccurredHandler(&diagFrames)),
-                scheduleTables => raise_OnScheduleTables(this, internalScheduleTablesOccurredHandler(&scheduleTables)),
-                signalGroups => raise_OnSignalGroups(this, internalSignalGroupsOccurredHandler(&signalGroups)),
-                signalEncodings => raise_OnSignalEncodings(this, internalSignalEncodingsOccurredHandler(&signalEncodings)),
-                signalRepresentation => raise_OnSignalRepresentation(this, internalSignalRepresentationOccurredHandler(&signalRepresentation)),
-                sporadicFrames => raise_OnSporadicFrames(this, internalSporadicFramesOccurredHandler(&sporadicFrames)),
-                nodeAttributes => raise_OnNodeAttributes(this, internalNodeAttributesOccurredHandler(&nodeAttributes)),
-                diagnosticSignals => raise_OnDiagnosticSignals(this, internalDiagnosticSignalsOccurredHandler(&diagnosticSignals)),
-                channelName => raise_OnChannelName(this, internalChannelNameOccurredHandler(&channelName)));
+                error => Raise(raise_OnError, internalErrorOccurredHandler(&error)),
+                descriptionFile => Raise(raise_OnDescriptionFile, internalDescriptionFileOccurredHandler(&descriptionFile)),
+                speed => Raise(raise_OnSpeed, internalSpeedOccurredHandler(&speed)),
+                protocolVersion => Raise(raise_OnProtocolVersion, internalProtocolVersionOccurredHandler(&protocolVersion)),
+                languageVersion => Raise(raise_OnLanguageVersion, internalLanguageVersionOccurredHandler(&languageVersion)),
+                master => Raise(raise_OnMaster, internalMasterOccurredHandler(&master)),
+                slaves => Raise(raise_OnSlaves, internalSlavesOccurredHandler(&slaves)),
+                nodeDiagAddress => Raise(raise_OnNodeDiagAddress, internalNodeDiagAddressOccurredHandler(&nodeDiagAddress)),
+                signal => Raise(raise_OnSignal, internalSignalOccurredHandler(&signal)),
+                frame => Raise(raise_OnFrame, internalFrameOccurredHandler(&frame)),
+                eventTriggeredFrame => Raise(raise_OnEventTriggeredFrame, internalEventTriggeredFrameOccurredHandler(&eventTriggeredFrame)),
+                diagFrames => Raise(raise_OnDiagFrames, internalDiagFramesOccurredHandler(&diagFrames)),
+                scheduleTables => Raise(raise_OnScheduleTables, internalScheduleTablesOccurredHandler(&scheduleTables)),
+                signalGroups => Raise(raise_OnSignalGroups, internalSignalGroupsOccurredHandler(&signalGroups)),
+                signalEncodings => Raise(raise_OnSignalEncodings, internalSignalEncodingsOccurredHandler(&signalEncodings)),
+                signalRepresentation => Raise(raise_OnSignalRepresentation, internalSignalRepresentationOccurredHandler(&signalRepresentation)),
+                sporadicFrames => Raise(raise_OnSporadicFrames, internalSporadicFramesOccurredHandler(&sporadicFrames)),
+                nodeAttributes => Raise(raise_OnNodeAttributes, internalNodeAttributesOccurredHandler(&nodeAttributes)),
+                diagnosticSignals => Raise(raise_OnDiagnosticSignals, internalDiagnosticSignalsOccurredHandler(&diagnosticSignals)),
+                channelName => Raise(raise_OnChannelName, internalChannelNameOccurredHandler(&channelName)));
 
+            handlerFailure?.Throw();
             return LDFParserAdapterHelper.HandleErrorCode(result);
         }
 

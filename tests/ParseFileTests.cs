@@ -1,5 +1,6 @@
 namespace torneTec.Common.BusData.ParserAdapter.LDF.Tests
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
     using Xunit;
@@ -53,6 +54,20 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF.Tests
 
             Assert.Equal(new[] { "LSM", "RSM" }, addresses.Select(e => e.NodeName));
             Assert.Equal(new[] { 1, 2 }, addresses.Select(e => e.DiagnosticAddress));
+        }
+
+        [Fact]
+        public void HandlerExceptionReachesTheCallerAndNoLaterEventIsRaised()
+        {
+            LDFParserAdapter adapter = new LDFParserAdapter();
+            List<string> raised = new List<string>();
+            adapter.OnProtocolVersion += (sender, e) => throw new InvalidOperationException(e.Version);
+            adapter.OnSpeed += (sender, e) => raised.Add("speed");
+
+            InvalidOperationException exception = Assert.Throws<InvalidOperationException>(() => adapter.ParseFile(Ldf.PathOf("header_nodes.ldf")));
+
+            Assert.Equal("2.1", exception.Message);
+            Assert.Empty(raised);
         }
 
         [Theory]
