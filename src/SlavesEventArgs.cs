@@ -13,15 +13,10 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         /// </summary>
         public unsafe SlavesEventArgs(ldf_parser_node_slaves_t* slaves)
         {
-            if ((slaves != null) && (slaves->names != IntPtr.Zero))
+            if (slaves != null)
             {
-                this.slaveNames = new List<string>();
-                for (int i = 0; i < slaves->count; i++)
-                {
-                    // Names are fixed 0x200 (512) byte ANSI buffers, so name 3 starts at offset
-                    // 1536. Each is read up to its first null byte.
-                    this.slaveNames.Add(Marshal.PtrToStringAnsi(slaves->names + (i * 0x200)));
-                }
+                // Names are fixed 0x200 (512) byte ANSI buffers, each read up to its first null byte.
+                this.slaveNames = LDFParserAdapterHelper.ReadNames(slaves->names, slaves->count);
             }
         }
 
