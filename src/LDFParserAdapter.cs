@@ -14,8 +14,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">LDF parser error</param>
-    unsafe internal delegate ErrorEventArgs InternalErrorOccurredHandler(ldf_parser_error_t** s);
+    // <param name="error">LDF parser error</param>
+    unsafe internal delegate ErrorEventArgs InternalErrorOccurredHandler(ldf_parser_error_t** error);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -25,8 +25,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">file name of the LDF file</param>
-    unsafe internal delegate DescriptionFileEventArgs InternalDescriptionFileOccurredHandler(ldf_parser_description_file_t** s);
+    // <param name="descriptionFile">file name of the LDF file</param>
+    unsafe internal delegate DescriptionFileEventArgs InternalDescriptionFileOccurredHandler(ldf_parser_description_file_t** descriptionFile);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -36,8 +36,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">LDF speed definition</param>
-    unsafe internal delegate SpeedEventArgs InternalSpeedOccurredHandler(ldf_parser_speed_t** s);
+    // <param name="speed">LDF speed definition</param>
+    unsafe internal delegate SpeedEventArgs InternalSpeedOccurredHandler(ldf_parser_speed_t** speed);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -47,8 +47,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">protocol version definition</param>
-    unsafe internal delegate ProtocolVersionEventArgs InternalProtocolVersionOccurredHandler(ldf_parser_prot_version_t** s);
+    // <param name="protocolVersion">protocol version definition</param>
+    unsafe internal delegate ProtocolVersionEventArgs InternalProtocolVersionOccurredHandler(ldf_parser_prot_version_t** protocolVersion);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -58,8 +58,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">language definition</param>
-    unsafe internal delegate LanguageVersionEventArgs InternalLanguageVersionOccurredHandler(ldf_parser_lang_version_t** s);
+    // <param name="languageVersion">language definition</param>
+    unsafe internal delegate LanguageVersionEventArgs InternalLanguageVersionOccurredHandler(ldf_parser_lang_version_t** languageVersion);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -69,8 +69,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">name of LDF master node</param>
-    unsafe internal delegate MasterEventArgs InternalMasterOccurredHandler(ldf_parser_node_master_t** s);
+    // <param name="master">name of LDF master node</param>
+    unsafe internal delegate MasterEventArgs InternalMasterOccurredHandler(ldf_parser_node_master_t** master);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -80,8 +80,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">slaves data defintion</param>
-    unsafe internal delegate SlavesEventArgs InternalSlavesOccurredHandler(ldf_parser_node_slaves_t** s);
+    // <param name="slaves">slaves data defintion</param>
+    unsafe internal delegate SlavesEventArgs InternalSlavesOccurredHandler(ldf_parser_node_slaves_t** slaves);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -91,8 +91,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of node diagnostic addresses</param>
-    unsafe internal delegate NodeDiagAddressEventArgs InternalNodeDiagAddressOccurredHandler(ldf_parser_node_diag_addr_entries_t** s);
+    // <param name="nodeDiagAddress">list of node diagnostic addresses</param>
+    unsafe internal delegate NodeDiagAddressEventArgs InternalNodeDiagAddressOccurredHandler(ldf_parser_node_diag_addr_entries_t** nodeDiagAddress);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -102,8 +102,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of LDF signals</param>
-    unsafe internal delegate SignalEventArgs InternalSignalOccurredHandler(ldf_parser_signal_entries_t** s);
+    // <param name="signal">list of LDF signals</param>
+    unsafe internal delegate SignalEventArgs InternalSignalOccurredHandler(ldf_parser_signal_entries_t** signal);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -113,8 +113,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of LDF frames</param>
-    unsafe internal delegate FrameEventArgs InternalFrameOccurredHandler(ldf_parser_frame_entries_t** s);
+    // <param name="frame">list of LDF frames</param>
+    unsafe internal delegate FrameEventArgs InternalFrameOccurredHandler(ldf_parser_frame_entries_t** frame);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -124,8 +124,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of event triggered frames</param>
-    unsafe internal delegate EventTriggeredFrameEventArgs InternalEventTriggeredFrameOccurredHandler(ldf_parser_evt_trig_frm_entries_t** s);
+    // <param name="eventTriggeredFrame">list of event triggered frames</param>
+    unsafe internal delegate EventTriggeredFrameEventArgs InternalEventTriggeredFrameOccurredHandler(ldf_parser_evt_trig_frm_entries_t** eventTriggeredFrame);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -135,8 +135,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of LDF diagnostic frames</param>
-    unsafe internal delegate DiagFramesEventArgs InternalDiagFramesOccurredHandler(ldf_parser_diag_frames_list_t** s);
+    // <param name="diagFrames">list of LDF diagnostic frames</param>
+    unsafe internal delegate DiagFramesEventArgs InternalDiagFramesOccurredHandler(ldf_parser_diag_frames_list_t** diagFrames);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -146,8 +146,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of LDF schedule tables</param>
-    unsafe internal delegate ScheduleTablesEventArgs InternalScheduleTablesOccurredHandler(ldf_parser_schedule_table_lists_t** s);
+    // <param name="scheduleTables">list of LDF schedule tables</param>
+    unsafe internal delegate ScheduleTablesEventArgs InternalScheduleTablesOccurredHandler(ldf_parser_schedule_table_lists_t** scheduleTables);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -157,8 +157,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of LDF signal groups</param>
-    unsafe internal delegate SignalGroupsEventArgs InternalSignalGroupsOccurredHandler(ldf_parser_signal_group_lists_t** s);
+    // <param name="signalGroups">list of LDF signal groups</param>
+    unsafe internal delegate SignalGroupsEventArgs InternalSignalGroupsOccurredHandler(ldf_parser_signal_group_lists_t** signalGroups);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -168,8 +168,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of LDF signal encoding types</param>
-    unsafe internal delegate SignalEncodingsEventArgs InternalSignalEncodingsOccurredHandler(ldf_parser_signal_encoding_lists_t** s);
+    // <param name="signalEncodings">list of LDF signal encoding types</param>
+    unsafe internal delegate SignalEncodingsEventArgs InternalSignalEncodingsOccurredHandler(ldf_parser_signal_encoding_lists_t** signalEncodings);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -179,8 +179,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of signal representations</param>
-    unsafe internal delegate SignalRepresentationEventArgs InternalSignalRepresentationOccurredHandler(ldf_parser_signal_representation_entries_t** s);
+    // <param name="signalRepresentation">list of signal representations</param>
+    unsafe internal delegate SignalRepresentationEventArgs InternalSignalRepresentationOccurredHandler(ldf_parser_signal_representation_entries_t** signalRepresentation);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -190,8 +190,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">list of sporadic frames</param>
-    unsafe internal delegate SporadicFramesEventArgs InternalSporadicFramesOccurredHandler(ldf_parser_sporadic_frames_entries_t** s);
+    // <param name="sporadicFrames">list of sporadic frames</param>
+    unsafe internal delegate SporadicFramesEventArgs InternalSporadicFramesOccurredHandler(ldf_parser_sporadic_frames_entries_t** sporadicFrames);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -201,8 +201,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">node attributes definition</param>
-    unsafe internal delegate NodeAttributesEventArgs InternalNodeAttributesOccurredHandler(ldf_parser_node_attributes_t** s);
+    // <param name="nodeAttributes">node attributes definition</param>
+    unsafe internal delegate NodeAttributesEventArgs InternalNodeAttributesOccurredHandler(ldf_parser_node_attributes_t** nodeAttributes);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -212,8 +212,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">diagnostic signals defintion</param>
-    unsafe internal delegate DiagnosticSignalsEventArgs InternalDiagnosticSignalsOccurredHandler(ldf_parser_diagnostic_signals_t** s);
+    // <param name="diagnosticSignals">diagnostic signals defintion</param>
+    unsafe internal delegate DiagnosticSignalsEventArgs InternalDiagnosticSignalsOccurredHandler(ldf_parser_diagnostic_signals_t** diagnosticSignals);
 
     // <summary>
     // Delegate which references a method that is called after the LDF content has been parsed.
@@ -223,8 +223,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
     // In this method, the event delegates are forwarded to the registered callback methods 
     // (eventhandler), registered by events.
     // </summary>
-    // <param name="s">channel name definition</param>
-    unsafe internal delegate ChannelNameEventArgs InternalChannelNameOccurredHandler(ldf_parser_channel_name_t** s);
+    // <param name="channelName">channel name definition</param>
+    unsafe internal delegate ChannelNameEventArgs InternalChannelNameOccurredHandler(ldf_parser_channel_name_t** channelName);
 
 
 
@@ -1056,15 +1056,15 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 
 
         /// <summary>
-        /// Occurs when [type conversion failed].
+        /// Occurs when native parser data cannot be converted into event args.
         /// </summary>
         public event ConversionFailedHandler ConversionFailed;
         /// <summary>
         /// Raises the ConversionFailed event.
         /// </summary>
-        /// <param name="value0">The value0.</param>
-        /// <param name="value1">The value1.</param>
-        protected void raise_ConversionFailed(System.Object value0, System.String value1)
+        /// <param name="sender">The adapter that failed the conversion.</param>
+        /// <param name="message">The message of the exception that the conversion threw.</param>
+        protected void raise_ConversionFailed(object sender, string message)
         {
             // Copying the event into a local first means the null check and the call both use the
             // same delegate list. If the last handler is removed in between, the local copy is
@@ -1075,7 +1075,7 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
                 // Handlers run on the calling thread, in subscription order. This call sits inside
                 // the Callback_ catch blocks, so an exception thrown by a handler here is not
                 // caught by those blocks.
-                ev(value0, value1);
+                ev(sender, message);
             }
         }
 
@@ -1548,8 +1548,8 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
         /// <summary>
         /// Releases unmanaged and - optionally - managed resources.
         /// </summary>
-        /// <param name="s">True to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
-        protected virtual void Dispose(bool s)
+        /// <param name="disposing">True to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
+        protected virtual void Dispose(bool disposing)
         {
         }
 
