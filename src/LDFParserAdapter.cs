@@ -1,8 +1,5 @@
 using System;
-using System.Runtime.ConstrainedExecution;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
-using torneTec.Common.BusData.ParserAdapter.LDF;
 
 namespace torneTec.Common.BusData.ParserAdapter.LDF
 {

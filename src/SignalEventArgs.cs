@@ -2,7 +2,6 @@ namespace torneTec.Common.BusData.ParserAdapter.LDF
 {
     using System;
     using System.Collections.Generic;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     /// <summary>
